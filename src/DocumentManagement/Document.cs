@@ -46,8 +46,6 @@ namespace Welririx.Core.DocumentManagement
         public Document(string id, string displayName)
         {
             Initialize(null, id, displayName, "", "", null);
-			ID = id;
-			DisplayName = displayName;
         }
         /// <summary>
         /// Stores information about a single document
